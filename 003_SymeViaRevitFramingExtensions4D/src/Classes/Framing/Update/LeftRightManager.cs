@@ -1,0 +1,36 @@
+namespace SymeVia.Revit.FramingExtensions4D.Classes.Framing.Update
+{
+    public class LeftRightManager
+    {
+        private int _leftSegmentsCount;
+        private int _rightSegmentsCount;
+
+        public LeftRightManager(int leftSegmentsCount, int rightSegmentsCount)
+        {
+            _leftSegmentsCount = leftSegmentsCount;
+            _rightSegmentsCount = rightSegmentsCount;
+        }
+
+        /// <summary>
+        /// True only when exactly one segment exists in total, all on one side: (1,0) or (0,1).
+        /// Both zero, (1,1) or any count above one give false.
+        /// </summary>
+        public bool IsTopOrBottomSegmentSingleOne()
+        {
+            try
+            {
+                if (_leftSegmentsCount == 1 && _rightSegmentsCount == 0)
+                {
+                    return true;
+                }
+
+                if (_leftSegmentsCount == 0 && _rightSegmentsCount == 1)
+                {
+                    return true;
+                }
+            }
+            catch { }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using AC = Ac.Mui.Localization;
+
+namespace SymeVia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
+{
+    /// <summary>
+    /// Represents L inner corner outer tap.
+    /// </summary>
+    public class LInnerCornerOuterTabProvider : MouseMoveChangeImageTabBase
+    {
+        #region >Fiels/Properties
+        #region 'Public properties'
+
+        /// <summary>
+        /// Gets or sets is modification.
+        /// </summary>
+        public bool IsModification { get; set; }
+        #endregion
+        #endregion
+
+        #region 'Ctors'
+
+        /// <summary>
+        /// Represents L inner corner outer tap.
+        /// </summary>
+        public LInnerCornerOuterTabProvider()
+        {
+            // Shared with the other corner tabs, so TAG does not single out this tab.
+            TAG = "PartConnectionSettingsWithSecondaryTab";
+            DisplayName = AC.GetString("globalCaptionInnerOuterSheating");
+            // The L folder is what separates these images from the V inner-outer tab that uses the
+            // same image name.
+            BaseImagePath = @"pack://application:,,,/SymeVia.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\L\Inner-Corner-Outer-Sheating\";
+            BaseImageName = "LConnectionTree_Tab4";
+            // Called after BaseImagePath and BaseImageName are set, so this tab uses its own L
+            // images rather than base defaults.
+            SetDefaultImages();
+        }
+
+        #endregion
+
+        #region 'Methods'
+
+        /// <summary>
+        /// Refresh images.
+        /// </summary>
+        /// <param name="settings">Input setting.</param>
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,29 @@
+using System.Runtime.InteropServices;
+using SymeVia.CommonControls.UI.TreeConfiguration.Classes;
+using SymeVia.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace SymeVia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
+{
+    /// <summary>
+    /// Tab showing the end-face point illustration; add and remove go through the weak delegates
+    /// passed to the base class.
+    /// </summary>
+    public class PointEndFacesTab : MouseMoveChangeImageTabBase
+    {
+
+        /// <summary>
+        /// Frees a GDI object handle; nothing in this class calls it.
+        /// </summary>
+        [DllImport("gdi32.dll")]
+        public static extern bool DeleteObject(nint hObject);
+
+        public PointEndFacesTab(Wpf.Extensions.EventsHandlers.WeakAction.WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, Wpf.Extensions.EventsHandlers.WeakAction.WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, Wpf.Extensions.EventsHandlers.WeakAction.WeakFunc<bool> canAddTab, Wpf.Extensions.EventsHandlers.WeakAction.WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+            TAG = "PointEndFacesTab";
+			// Pack URI into this assembly's resources; the file name is localized, so each
+			// language needs its own image file there.
+			TabInnerImage =
+				@"pack://application:,,,/SymeVia.Revit.FramingExtensions4D;component\Forms\SmartDetails\Resources\Images\Tabs\" + LocalizedFileNameProvider.GetLocalizedFileName("PointEndFacesTree_Tab1_2D_X.png");
+        }
+    }
+}
