@@ -2,8 +2,6 @@ using Autodesk.Revit.DB;
 using System.Collections.Generic;
 using System.Xml;
 using SymeVia.Utilities;
-using System.Windows;
-using SymeVia.GlobalConstants;
 using SymeVia.ElementUtils;
 
 namespace SymeVia.ElementExtentions.StorageClasses

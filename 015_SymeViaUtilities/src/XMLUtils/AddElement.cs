@@ -1,8 +1,6 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using System.Windows;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.DB.Analysis;
 
 namespace SymeVia.Utilities.XMLUtils
 {

@@ -1,0 +1,9 @@
+namespace SymeVia.GeometryAnalyzer.Models;
+
+public class CutInfo
+{
+}
+
+public class FaceInfo
+{
+}
