@@ -1,0 +1,6 @@
+namespace SymeVia.Wpf.Styles
+{
+    public class WpfStylesPreload
+    {
+    }
+}

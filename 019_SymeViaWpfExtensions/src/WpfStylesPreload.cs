@@ -1,0 +1,6 @@
+namespace SymeVia.Wpf.Extensions
+{
+    public class WpfStylesPreload
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SymeVia.Wpf.Controls
+{
+    public class Preload
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SymeVia.Wpf.Common
+{
+    public class Preload
+    {
+    }
+}

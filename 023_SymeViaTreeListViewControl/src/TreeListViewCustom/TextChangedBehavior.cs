@@ -1,0 +1,6 @@
+namespace SymeVia.TreeListViewControl.TreeListViewCustom
+{
+    public class TextChangedBehavior
+    {
+    }
+}

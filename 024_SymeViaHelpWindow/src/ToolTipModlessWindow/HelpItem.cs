@@ -1,0 +1,6 @@
+namespace SymeVia.HelpWindow.ToolTipModlessWindow
+{
+    public class HelpItem
+    {
+    }
+}
