@@ -76,9 +76,9 @@ namespace SymeVia.Revit.FramingExtensions4D.Classes.Utils
         {
             if (setLeftRightInPerpendicularJoins)
             {
-                // The test is the reverse of CurrentIsPerpendicularSetNext: a 90 degree pitch of
-                // next gives a T-connection end, and any other pitch marks the right end.
-                if (!MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
+                // The pitch of next decides what current gets. At 90 degrees current's end is
+                // marked right; otherwise it gets a T-connection end. Flags are only set, never cleared.
+                if (MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
                 {
                     current.IsEndRight = true;
                 }

@@ -1,4 +1,3 @@
-using SymeVia.Revit.FramingDimensioning.Symbols;
 using SymeVia.Revit.FramingExtensions4D.Classes.Framing.Symbols;
 using SymeVia.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model;
 using SymeVia.Utilities;

@@ -1,11 +1,8 @@
-using SymeVia.Revit.FramingDimensioning.Classes.DataClasses.WallPartData;
 using SymeVia.Revit.FramingExtensions4D.Classes.DataClasses;
 using SymeVia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using SymeVia.Revit.FramingExtensions4D.Classes.Framing.FramingServices;
-using SymeVia.Revit.FramingExtensions4D.Classes.Framing.LayersProcessing;
 using SymeVia.Revit.FramingExtensions4D.Classes.Framing.NoggingNew;
 using SymeVia.Revit.FramingExtensions4D.Classes.Framing.Preload;
-using SymeVia.Revit.FramingExtensions4D.Classes.Framing.TopOut;
 using SymeVia.Revit.FramingExtensions4D.Classes.Services.GetFrameElement;
 using SymeVia.Revit.FramingExtensions4D.Classes.Services.GetFrameElement.FetchSettings;
 using System.Collections.Generic;

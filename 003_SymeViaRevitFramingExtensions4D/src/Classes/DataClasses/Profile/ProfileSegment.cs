@@ -1,0 +1,36 @@
+using System;
+using Autodesk.Revit.DB;
+using SymeVia.Utilities;
+
+namespace SymeVia.Revit.FramingExtensions4D.Classes.DataClasses.Profile
+{
+    /// <summary>
+    /// A segment of a host's top or bottom profile, with the end flags its plate gets.
+    /// </summary>
+    public class ProfileSegment
+    {
+        public ProfileSegment(Line line)
+        {
+            Line = line;
+        }
+
+        public Line Line { get; }
+        public bool IsEndLeft { get; set; }
+        public bool IsEndRight { get; set; }
+        public bool IsTConnectionStart { get; set; }
+        public bool IsTConnectionEnd { get; set; }
+
+        /// <summary>
+        /// The segment's angle to the plane across bottomToTop, in degrees from 0 to 90. A plate not
+        /// rotated by slope lies flat, so only a segment along bottomToTop keeps its 90.
+        /// </summary>
+        public double GetRealPitch(bool rotateBySlope, XYZ bottomToTopDirection)
+        {
+            double sine = Math.Min(1, Math.Abs(Line.Direction.DotProduct(bottomToTopDirection.Normalize())));
+            double pitch = Math.Asin(sine) * 180 / Math.PI;
+            if (!rotateBySlope && !DoubleUtilities.IsDoublesEqual(pitch, 90))
+                return 0;
+            return pitch;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace SymeVia.Revit.FramingExtensions4D.Classes.Framing.Update
+{
+    /// <summary>
+    /// Decides whether an opening's curve takes part in the frame.
+    /// </summary>
+    public interface IOpeningCurveValidator
+    {
+        bool IsCurveValidForFrame(Autodesk.Revit.DB.Curve c);
+    }
+}

@@ -1,0 +1,6 @@
+namespace SymeVia.Revit.FramingExtensions4D.Forms.RP
+{
+    public class RuleParameterExtended
+    {
+    }
+}
