@@ -1,6 +1,4 @@
 using Autodesk.Revit;
-using Autodesk.Revit.Exceptions;
-using Autodesk.Revit.Exceptions.Implementation;
 using Autodesk.Revit.Proxy.Exceptions;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.IFC;
@@ -63,6 +61,11 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       GC.SuppressFinalize(this);
       // KeepAlive keeps the wrapper from being finalized while its own Dispose is still running.
       GC.KeepAlive(this);
+    }
+
+    ~IFCDataProxy()
+    {
+      Dispose(false);
     }
 
   }
@@ -153,6 +156,11 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       GC.KeepAlive(this);
     }
 
+    ~IFCAggregateIteratorProxy()
+    {
+      Dispose(false);
+    }
+
   }
 
   /// <summary>
@@ -231,6 +239,11 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       GC.KeepAlive(this);
     }
 
+    ~IFCAggregateProxy()
+    {
+      Dispose(false);
+    }
+
   }
 
   /// <summary>
@@ -306,6 +319,11 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       Dispose(true);
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
+    }
+
+    ~IFCAnyHandleProxy()
+    {
+      Dispose(false);
     }
 
   }
@@ -394,6 +412,11 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       GC.KeepAlive(this);
     }
 
+    ~IFCFileModelOptionsProxy()
+    {
+      Dispose(false);
+    }
+
   }
 
   /// <summary>
@@ -474,6 +497,11 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       Dispose(true);
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
+    }
+
+    ~IFCFileWriteOptionsProxy()
+    {
+      Dispose(false);
     }
 
   }
@@ -558,6 +586,11 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       GC.KeepAlive(this);
     }
 
+    ~IFCFileReadOptionsProxy()
+    {
+      Dispose(false);
+    }
+
   }
 }
 
@@ -623,6 +656,11 @@ namespace Autodesk.Revit
       GC.KeepAlive(this);
     }
 
+    ~WeakFileOwnerHandle()
+    {
+      Dispose(false);
+    }
+
   }
 
 }
@@ -637,6 +675,19 @@ namespace Autodesk.Revit.Proxy.DB.IFC
   {
     protected readonly Autodesk.Revit.WeakFileOwnerHandle m_wpRefObject;
     protected unsafe IFCFileOwner* m_pOwnedObject;
+    internal unsafe IFCFileProxy(IFCFileOwner* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+      // An owned file owner is held directly; a borrowed one only through the weak handle.
+      if (owned)
+      {
+        m_pOwnedObject = @object;
+        m_wpRefObject = new Autodesk.Revit.WeakFileOwnerHandle();
+      }
+      else
+      {
+        m_wpRefObject = new Autodesk.Revit.WeakFileOwnerHandle(@object);
+      }
+    }
 
     internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
@@ -740,6 +791,11 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       GC.KeepAlive(this);
     }
 
+    ~IFCFileProxy()
+    {
+      Dispose(false);
+    }
+
   }
 
   /// <summary>
@@ -822,6 +878,11 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       Dispose(true);
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
+    }
+
+    ~IFCTransactionProxy()
+    {
+      Dispose(false);
     }
 
   }
@@ -931,6 +992,11 @@ namespace Autodesk.Revit
       Dispose(true);
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
+    }
+
+    ~WeakExportScopeHandle()
+    {
+      Dispose(false);
     }
 
   }

@@ -1,6 +1,4 @@
 using Autodesk.Revit;
-using Autodesk.Revit.Exceptions;
-using Autodesk.Revit.Exceptions.Implementation;
 using Autodesk.Revit.Proxy.Exceptions;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.IFC;
@@ -89,6 +87,11 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       // finalizer to try again.
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
+    }
+
+    ~IFCExtrusionCalculatorOptionsProxy()
+    {
+      Dispose(false);
     }
 
   }

@@ -1,0 +1,62 @@
+// Stand-in for the host's managed proxy layer used by RevitAPIIFC (017): the proxy exception with the
+// native function it was raised in, and the parameter that tells a managed-to-native converter what a
+// null input means.
+using System;
+
+namespace Autodesk.Revit.Proxy.Exceptions
+{
+    internal class FunctionIdProxy
+    {
+        internal FunctionIdProxy(string file, int line, string function)
+        {
+            File = file;
+            Line = line;
+            Function = function;
+        }
+
+        internal string File { get; }
+        internal int Line { get; }
+        internal string Function { get; }
+
+        public override string ToString() => $"{Function} ({File}:{Line})";
+    }
+
+    internal class ArgumentNullExceptionProxy : ArgumentNullException
+    {
+        internal ArgumentNullExceptionProxy(FunctionIdProxy functionId, string argName)
+            : this(functionId, argName, $"The argument \"{argName}\" is null.")
+        {
+        }
+
+        internal ArgumentNullExceptionProxy(FunctionIdProxy functionId, string argName, string message)
+            : base(argName, message)
+        {
+            FunctionId = functionId;
+        }
+
+        internal FunctionIdProxy FunctionId { get; }
+    }
+}
+
+namespace Autodesk.Revit.Proxy
+{
+    internal enum ManagedProxyToNativeOption
+    {
+        ThrowIfNull,
+        ReturnNullptr
+    }
+
+    internal class ManagedProxyToNativeParameter
+    {
+        internal ManagedProxyToNativeParameter(string argName, ManagedProxyToNativeOption option)
+        {
+            ArgName = argName;
+            Option = option;
+        }
+
+        internal string ArgName { get; }
+        internal ManagedProxyToNativeOption Option { get; }
+
+        public override string ToString() => $"The argument \"{ArgName}\" may not be null ({Option}).";
+    }
+}
