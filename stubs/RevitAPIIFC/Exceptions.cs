@@ -7,18 +7,18 @@ namespace Autodesk.Revit.Proxy.Exceptions
 {
     internal class FunctionIdProxy
     {
+        private readonly string m_file;
+        private readonly int m_line;
+        private readonly string m_function;
+
         internal FunctionIdProxy(string file, int line, string function)
         {
-            File = file;
-            Line = line;
-            Function = function;
+            m_file = file;
+            m_line = line;
+            m_function = function;
         }
 
-        internal string File { get; }
-        internal int Line { get; }
-        internal string Function { get; }
-
-        public override string ToString() => $"{Function} ({File}:{Line})";
+        public override string ToString() => $"{m_function} ({m_file}:{m_line})";
     }
 
     internal class ArgumentNullExceptionProxy : ArgumentNullException
@@ -29,12 +29,9 @@ namespace Autodesk.Revit.Proxy.Exceptions
         }
 
         internal ArgumentNullExceptionProxy(FunctionIdProxy functionId, string argName, string message)
-            : base(argName, message)
+            : base(argName, $"{message} Raised in {functionId}.")
         {
-            FunctionId = functionId;
         }
-
-        internal FunctionIdProxy FunctionId { get; }
     }
 }
 
