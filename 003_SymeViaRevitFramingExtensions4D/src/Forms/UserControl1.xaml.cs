@@ -1,5 +1,4 @@
 using SymeVia.Revit.FramingExtensions4D.FramingJoins;
-using SymeVia.Revit.MenuBuilder;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using SymeVia.Common.UI;
 using SymeVia.CommonControls.Classes.Windows;
 using SymeVia.Revit.FramingExtensions4D.Classes.Framing.FramingServices.FrameSupport.View;
 using SymeVia.Revit.FramingExtensions4D.Classes.Utils;
@@ -8,7 +7,7 @@ using SymeVia.Revit.FramingExtensions4D.Forms.SmartDetails.Model;
 using SymeVia.Revit.FramingExtensions4D.Forms.SmartDetails.Model.Configurations;
 using SymeVia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;
 using SymeVia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.ConfigurationGroup;
-using Ac.Mui;
+using Localization = Ac.Mui.Localization;
 
 namespace SymeVia.Revit.FramingExtensions4D.Forms.SmartDetails.Controllers;
 
