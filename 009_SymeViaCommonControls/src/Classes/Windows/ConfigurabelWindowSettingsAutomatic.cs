@@ -6,8 +6,9 @@ using SymeVia.Utilities;
 namespace SymeVia.CommonControls.Classes.Windows
 {
     /// <summary>
-    /// Keeps a window's size and position in a file of the tool's application-data folder: the
-    /// stored values are applied now, and the window's values are written when it closes.
+    /// Keeps a window's size and position in a file of the tool settings folder the user chose for
+    /// window files (else the tool's application-data folder): the stored values are applied now,
+    /// and the window's values are written when it closes.
     /// </summary>
     public static class ConfigurabelWindowSettingsAutomatic
     {
@@ -21,7 +22,9 @@ namespace SymeVia.CommonControls.Classes.Windows
 
         public static void BindWindowSettingsToFile(Window window, string fileName, bool bindSize, bool bindPosition)
         {
-            var path = Path.Combine(AppDomainUtils.ApplicationData.GetApplicationDataAndToolFolder(), fileName);
+            var folder = AppDomainUtils.ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE68.SpecialFolderForUserSpecificFiles.Window", null)
+                         ?? AppDomainUtils.ApplicationData.GetApplicationDataAndToolFolder();
+            var path = Path.Combine(folder, fileName);
             var serializer = new XmlSerializer(typeof(WindowSettings));
             if (File.Exists(path))
             {
@@ -44,6 +47,7 @@ namespace SymeVia.CommonControls.Classes.Windows
             }
             window.Closed += (sender, args) =>
             {
+                Directory.CreateDirectory(folder);
                 using (var stream = File.Create(path))
                 {
                     serializer.Serialize(stream, new WindowSettings
