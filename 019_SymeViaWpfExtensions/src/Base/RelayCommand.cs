@@ -17,7 +17,15 @@ namespace SymeVia.Wpf.Extensions.Base
             _canExecute = canExecute;
         }
 
-        public event EventHandler CanExecuteChanged;
+        /// <summary>
+        /// Raised whenever WPF requeries its commands (after input, focus changes...), so a bound
+        /// control follows the condition.
+        /// </summary>
+        public event EventHandler CanExecuteChanged
+        {
+            add => CommandManager.RequerySuggested += value;
+            remove => CommandManager.RequerySuggested -= value;
+        }
 
         public bool CanExecute(object parameter)
         {
