@@ -1,5 +1,4 @@
 using CommonTree = SymeVia.CommonControls.UI.TreeConfiguration.Classes;
-using SymeVia.CommonControls.UI.TreeConfiguration.Interfaces;
 
 namespace SymeVia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {

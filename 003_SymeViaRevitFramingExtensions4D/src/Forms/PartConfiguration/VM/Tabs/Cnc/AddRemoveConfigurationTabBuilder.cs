@@ -1,5 +1,4 @@
 using SymeVia.CommonControls.UI.TreeConfiguration.Classes;
-using SymeVia.CommonControls.UI.TreeConfiguration.Interfaces;
 using SymeVia.Wpf.Extensions.EventsHandlers.WeakAction;
 
 
