@@ -110,6 +110,7 @@ namespace SymeVia.Tests
             Assert.Equal(ConfigurationType.Wood, floor.Ct);
             Assert.False(floor.DoorFraming.IsVisible);
             Assert.Equal("FloorOpeningFrame", floor.OpeningFraming.PreviewResourceImage);
+            Assert.Equal("FloorWindowFraming", floor.WindowFraming.PreviewResourceImage);
             Assert.Equal("Bridging", floor.Nogging2.PreviewResourceImage);
             Assert.Equal("Details on Joists", floor.DetailsOnStud.DisplayName);
             Assert.Equal(Images + @"Resources\Images\Tree\FloorFrame\Noging.png", new TreeNodesInfoVM(FrameHostType.FloorFrame, StructuralMaterialType.Steel).Nogging.ResourceImage);
