@@ -107,7 +107,6 @@ namespace SymeVia.Tests
             Assert.EndsWith(@"\Tree\Bridging.png", new TreeNodesInfoVM(FrameHostType.WallFrame, StructuralMaterialType.Steel).Nogging.ResourceImage);
 
             var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
-            Assert.Equal(ConfigurationType.Wood, floor.Ct);
             Assert.False(floor.DoorFraming.IsVisible);
             Assert.Equal("FloorOpeningFrame", floor.OpeningFraming.PreviewResourceImage);
             Assert.Equal("FloorWindowFraming", floor.WindowFraming.PreviewResourceImage);

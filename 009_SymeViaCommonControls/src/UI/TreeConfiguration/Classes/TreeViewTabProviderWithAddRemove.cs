@@ -22,9 +22,9 @@ namespace SymeVia.CommonControls.UI.TreeConfiguration.Classes
             _canRemoveTab = canRemoveTab;
         }
 
-        public bool CanAddTab => _addTabAction != null && (_canAddTab == null || _canAddTab.Execute());
+        private bool CanAddTab => _addTabAction != null && (_canAddTab == null || _canAddTab.Execute());
 
-        public bool CanRemoveTab => _removeTabAction != null && (_canRemoveTab == null || _canRemoveTab.Execute());
+        private bool CanRemoveTab => _removeTabAction != null && (_canRemoveTab == null || _canRemoveTab.Execute());
 
         public void AddTab()
         {

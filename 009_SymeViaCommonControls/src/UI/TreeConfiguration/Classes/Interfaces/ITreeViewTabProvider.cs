@@ -1,11 +1,9 @@
 namespace SymeVia.CommonControls.UI.TreeConfiguration.Classes.Interfaces
 {
     /// <summary>
-    /// A tab of a settings tree node: its tag and its caption.
+    /// A tab of a settings tree node, as the node's tab list holds it.
     /// </summary>
     public interface ITreeViewTabProvider
     {
-        string TAG { get; }
-        string DisplayName { get; }
     }
 }
