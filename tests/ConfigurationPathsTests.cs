@@ -20,7 +20,7 @@ namespace SymeVia.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", appData);
             try
             {
-                var common = Path.Combine(appData, "SymeVia", "Common Settings");
+                var common = Path.Combine(appData, "SymeVia", GLOBAL_STATE.CommonSettingFolderName);
                 var prefix = GLOBAL_PARAMETERS.CONF_PREFIX;
                 Assert.Equal(Path.Combine(common, "Framing Configurations", prefix), ConfigurationRepositoryPathUtils.GetPathToFramingConfigurations());
                 Assert.True(Directory.Exists(common));
