@@ -1,22 +1,18 @@
 using SymeVia.BimCore;
-using SymeVia.CommonControls.UI.MessageBoxes;
 using SymeVia.CommonControls.UI.TreeConfiguration;
 using SymeVia.CommonControls.UI.TreeConfiguration.Classes;
 using SymeVia.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using SymeVia.CompoundStructureExtensions;
-using SymeVia.DataAnalytics;
 using SymeVia.Revit.Extentions;
 using SymeVia.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
-using SymeVia.Revit.FramingExtensions4D.Forms.SmartDimesnioning;
-using SymeVia.Revit.MenuBuilder;
 using SymeVia.Wpf.Extensions.ObservableCollections;
 using Ac.Mui;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using MessageBoxEx;
 using Prism.Events;
 using System.ComponentModel;
 using System.Windows;
+using Localization = Ac.Mui.Localization;
 
 namespace SymeVia.Revit.FramingExtensions4D.Forms
 {

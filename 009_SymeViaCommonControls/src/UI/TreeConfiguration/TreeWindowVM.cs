@@ -1,0 +1,21 @@
+using SymeVia.CommonControls.UI.TreeConfiguration.Classes;
+using SymeVia.Wpf.Extensions.ObservableCollections;
+
+namespace SymeVia.CommonControls.UI.TreeConfiguration
+{
+    /// <summary>
+    /// View model of a settings tree window: the settings it edits and the tree's nodes, each with
+    /// its tabs.
+    /// </summary>
+    public class TreeWindowVM
+    {
+        public TreeWindowVM(object settings)
+        {
+            Settings = settings;
+        }
+
+        public object Settings { get; }
+
+        public ObservableCollectionEx<TreeViewNodeProvider> TreeNodes { get; } = new ObservableCollectionEx<TreeViewNodeProvider>();
+    }
+}
