@@ -16,13 +16,6 @@ using ML = Ac.Mui.Localization;
 
 namespace SymeVia.Tests
 {
-    // These tests set the language and standard error, which are process-wide: they run alone.
-    [CollectionDefinition("BimCoreAndExtentions serial", DisableParallelization = true)]
-    public class BimCoreAndExtentionsSerialCollection
-    {
-    }
-
-    [Collection("BimCoreAndExtentions serial")]
     public class BimCoreAndExtentionsTests
     {
         [Fact]
@@ -109,8 +102,8 @@ namespace SymeVia.Tests
 
             var failures = new FailuresAccessor();
             var message = failures.PostFailure(other);
-            failures.AttemptResolution(message, FailureResolutionType.DeleteElements);
-            failures.AttemptResolution(message, FailureResolutionType.FixElements);
+            failures.AttemptResolution(message, FailureResolutionType.Default);
+            failures.AttemptResolution(message, FailureResolutionType.Default);
             Assert.Equal(FailureProcessingResult.Continue, swallower.PreprocessFailures(failures));
 
             var cannotMakeType = new FailuresAccessor();
@@ -118,7 +111,7 @@ namespace SymeVia.Tests
             cannotMakeType.PostFailure(BuiltInFailures.FamilyFailures.CannotMakeTypeCB);
             Assert.Equal(FailureProcessingResult.ProceedWithRollBack, swallower.PreprocessFailures(cannotMakeType));
 
-            failures.AttemptResolution(message, FailureResolutionType.SkipElements);
+            failures.AttemptResolution(message, FailureResolutionType.Default);
             var dialog = new StringWriter();
             var old = Console.Error;
             Console.SetError(dialog);

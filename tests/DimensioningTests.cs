@@ -63,7 +63,9 @@ namespace SymeVia.Tests
             Assert.Same(((LocationCurve)m.Beam.Location).Curve, dim.Curve);
             Assert.Equal(2, dim.References.Size);
             Assert.All(dim.References.Cast<Reference>(), r => Assert.Equal(m.Beam.Id, r.ElementId));
-            Assert.Equal(10, dim.Value.Value, 9);
+            var line = ((LocationCurve)m.Beam.Location).Curve;
+            Assert.Equal(new[] { line.GetEndPoint(0).ToString(), line.GetEndPoint(1).ToString() },
+                dim.References.Cast<Reference>().Select(r => r.GlobalPoint.ToString()));
         }
 
         [Fact]

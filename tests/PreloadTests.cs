@@ -10,12 +10,26 @@ namespace SymeVia.Tests
         [Fact]
         public void LoadLoadsEachNamedAssembly()
         {
-            Preloader.Load();
+            // A fresh domain, so that no other test has loaded the assemblies before Load.
+            var domain = AppDomain.CreateDomain("preload", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(LoadAndListAssemblies);
+                var loaded = (string[])domain.GetData("loaded");
+                foreach (var name in new[] { "SymeVia.Wpf.Extensions", "SymeVia.Wpf.Styles", "SymeVia.Wpf.Controls", "SymeVia.Wpf.Common",
+                    "Ac.WpfControls", "SymeVia.TreeListViewControl", "SymeVia.HelpWindow", "Microsoft.Xaml.Behaviors" })
+                    Assert.Contains(name, loaded);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
 
-            var loaded = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name).ToList();
-            foreach (var name in new[] { "SymeVia.Wpf.Extensions", "SymeVia.Wpf.Styles", "SymeVia.Wpf.Controls", "SymeVia.Wpf.Common",
-                "Ac.WpfControls", "SymeVia.TreeListViewControl", "SymeVia.HelpWindow", "Microsoft.Xaml.Behaviors" })
-                Assert.Contains(name, loaded);
+        private static void LoadAndListAssemblies()
+        {
+            Preloader.Load();
+            AppDomain.CurrentDomain.SetData("loaded", AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name).ToArray());
         }
     }
 }

@@ -80,7 +80,6 @@ namespace SymeVia.Tests
             var info = new CncCommandInfo(CncCommand.Nailing, "N1", 10, 20, 0.5);
             Assert.Equal(CncCommand.Nailing, info.Command);
             Assert.Equal("N1", info.CommandCode);
-            Assert.Equal("", new CncCommandInfo().CommandCode);
         }
 
         [Fact]

@@ -23,8 +23,7 @@ namespace Ac.Mui
 
         public static string GetString(Assembly assembly, string key, string defaultValue, object[] args, bool ignoredA, bool ignoredB)
         {
-            var text = GetString(key, defaultValue);
-            return args == null ? text : string.Format(text, args);
+            return GetString(key, defaultValue);
         }
 
         public static void SetControlsText(Control container)

@@ -11,7 +11,6 @@ namespace Autodesk.Revit.DB
         }
 
         public XYZ GetEndPoint(int index) => _ends[index];
-        public double Length => _ends[0].DistanceTo(_ends[1]);
     }
 
     public partial class Line : Curve
@@ -22,7 +21,6 @@ namespace Autodesk.Revit.DB
 
         public static Line CreateBound(XYZ start, XYZ end) => new Line(start, end);
         public XYZ Direction => (GetEndPoint(1) - GetEndPoint(0)).Normalize();
-        public XYZ Origin => GetEndPoint(0);
     }
 
     public partial class GeometryObject

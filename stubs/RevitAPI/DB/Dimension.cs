@@ -18,21 +18,5 @@ namespace Autodesk.Revit.DB
         public Curve Curve { get; }
         public ReferenceArray References { get; }
         public DimensionType DimensionType { get; }
-
-        /// <summary>
-        /// The distance between the two references measured along the dimension line; null for a
-        /// dimension of several segments.
-        /// </summary>
-        public double? Value
-        {
-            get
-            {
-                if (References.Size != 2)
-                    return null;
-                var direction = ((Line)Curve).Direction;
-                var span = References.get_Item(1).GlobalPoint - References.get_Item(0).GlobalPoint;
-                return System.Math.Abs(span.DotProduct(direction));
-            }
-        }
     }
 }

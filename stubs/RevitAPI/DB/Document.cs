@@ -18,8 +18,6 @@ namespace Autodesk.Revit.DB
             return element;
         }
 
-        public void Delete(ElementId id) => _elements.RemoveAll(e => e.Id.Equals(id));
-
         public Element GetElement(ElementId id) => _elements.FirstOrDefault(e => e.Id.Equals(id));
 
         public Element GetElement(string uniqueId) => _elements.FirstOrDefault(e => e.UniqueId == uniqueId);

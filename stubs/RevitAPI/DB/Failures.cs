@@ -19,10 +19,7 @@ namespace Autodesk.Revit.DB
 
     public enum FailureResolutionType
     {
-        Default,
-        DeleteElements,
-        FixElements,
-        SkipElements
+        Default
     }
 
     public partial class FailureDefinitionId : IEquatable<FailureDefinitionId>
@@ -46,7 +43,7 @@ namespace Autodesk.Revit.DB
         public static partial class FamilyFailures
         {
             public static FailureDefinitionId CannotMakeTypeCB { get; } =
-                new FailureDefinitionId(new Guid("c0d649fc-9aea-41c8-9d4a-6271c08cb408"));
+                new FailureDefinitionId(Guid.NewGuid());
         }
     }
 

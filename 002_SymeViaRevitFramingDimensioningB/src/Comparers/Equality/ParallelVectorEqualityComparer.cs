@@ -10,17 +10,10 @@ namespace SymeVia.Revit.FramingDimensioning.BusinessLogic.Comparers.Equality {
 	/// </summary>
 	public class ParallelVectorEqualityComparer : IEqualityComparer<XYZ> {
 		private const int HashDigits = 6;
-		private readonly double _tolerance;
-
-		public ParallelVectorEqualityComparer() : this(1e-9) {
-		}
-
-		public ParallelVectorEqualityComparer(double tolerance) {
-			_tolerance = tolerance;
-		}
+		private const double Tolerance = 1e-9;
 
 		public bool Equals(XYZ first, XYZ second) {
-			return first.Normalize().CrossProduct(second.Normalize()).GetLength() <= _tolerance;
+			return first.Normalize().CrossProduct(second.Normalize()).GetLength() <= Tolerance;
 		}
 
 		/// <summary>

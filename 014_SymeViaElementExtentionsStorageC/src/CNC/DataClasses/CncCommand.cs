@@ -6,7 +6,6 @@ namespace SymeVia.ElementExtentions.StorageClasses.CNC.DataClasses
     public enum CncCommand
     {
         None,
-        Nailing,
-        Marking
+        Nailing
     }
 }
