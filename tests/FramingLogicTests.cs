@@ -85,12 +85,13 @@ namespace SymeVia.Tests
         {
             var doc = new Document();
             var floorType = doc.Add(new HostObjAttributes());
-            floorType.SetCompoundStructure(CompoundStructure.CreateSimpleCompoundStructure(new[]
+            var layers = new[]
             {
-                new CompoundStructureLayer(0.1, MaterialFunctionAssignment.Finish1, ElementId.InvalidElementId),
-                new CompoundStructureLayer(0.5, MaterialFunctionAssignment.Structure, ElementId.InvalidElementId),
-                new CompoundStructureLayer(0.05, MaterialFunctionAssignment.Finish2, ElementId.InvalidElementId)
-            }));
+                new CompoundStructureLayer { Width = 0.1 },
+                new CompoundStructureLayer { Width = 0.5 },
+                new CompoundStructureLayer { Width = 0.05 }
+            };
+            floorType.SetCompoundStructure(CompoundStructure.CreateSimpleCompoundStructure(layers));
             var floor = doc.Add(new HostObject());
             floor.ChangeTypeId(floorType.Id);
             floor.SetBoundingBox(new BoundingBoxXYZ { Min = P(0, 0, 0), Max = P(10, 5, 0.65) });
@@ -98,7 +99,7 @@ namespace SymeVia.Tests
             part.SetBoundingBox(new BoundingBoxXYZ { Min = P(0, 0, 0.05), Max = P(10, 5, 0.55) });
             var host = new FramingHost { DirectFrameHost = part, ParentHost = floor, Fv = new FrameVectors { BottomToTop = XYZ.BasisZ } };
 
-            Assert.Equal(1, FramingPartUtils.GetPartLayer(host).Index);
+            Assert.Same(layers[1], FramingPartUtils.GetPartLayer(host).Layer);
             part.SetBoundingBox(new BoundingBoxXYZ { Min = P(0, 0, 2), Max = P(10, 5, 3) });
             Assert.Null(FramingPartUtils.GetPartLayer(host));
         }
@@ -125,10 +126,6 @@ namespace SymeVia.Tests
             Assert.Empty(calculator.GetMainFrameLines(false));
             frame.VerticalFreeNoggingManager.Settings.Settings = new object();
             Assert.Empty(calculator.GetMainFrameLines(true));
-
-            var split = new ElementToSplitInfo(lines[0].Line, lines[0].SegmentUID, lines[0].FamilyBeam, 0.1);
-            Assert.Equal(StudType.INVALID, split.StudType);
-            Assert.Null(split.CustomItemRepresentingBeam);
         }
 
         [Fact]

@@ -34,7 +34,19 @@ internal unsafe struct DiscardedObjectsHospice
 
     internal static int HeldCount
     {
-        get { lock (s_held) { return s_held.Count; } }
+        get
+        {
+            CriticalBlock block;
+            Module1.EnterCriticalBlock(&block, &(*s_instance)->m_section);
+            try
+            {
+                return s_held.Count;
+            }
+            finally
+            {
+                Module1.LeaveCriticalBlock(&block);
+            }
+        }
     }
 
     internal static void Hold(DiscardedObjectsHospice* hospice, void* p, Action<IntPtr> release)
@@ -43,10 +55,7 @@ internal unsafe struct DiscardedObjectsHospice
         Module1.EnterCriticalBlock(&block, &hospice->m_section);
         try
         {
-            lock (s_held)
-            {
-                s_held.Add(new KeyValuePair<IntPtr, Action<IntPtr>>((IntPtr)p, release));
-            }
+            s_held.Add(new KeyValuePair<IntPtr, Action<IntPtr>>((IntPtr)p, release));
         }
         finally
         {
@@ -62,11 +71,8 @@ internal unsafe struct DiscardedObjectsHospice
         Module1.EnterCriticalBlock(&block, &(*s_instance)->m_section);
         try
         {
-            lock (s_held)
-            {
-                held = s_held.ToArray();
-                s_held.Clear();
-            }
+            held = s_held.ToArray();
+            s_held.Clear();
         }
         finally
         {

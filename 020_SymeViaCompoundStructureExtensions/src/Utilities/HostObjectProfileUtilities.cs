@@ -23,7 +23,7 @@ namespace SymeVia.CompoundStructureExtensions.Utilities
             var layers = structure.GetLayers();
             for (int i = 0; i < layers.Count; i++)
             {
-                result.Add(new CompoundStructureLayerInfo(host, layers[i], i, offset));
+                result.Add(new CompoundStructureLayerInfo(host, layers[i], offset));
                 offset += layers[i].Width;
             }
             return result;

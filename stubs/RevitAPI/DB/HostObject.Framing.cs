@@ -29,28 +29,7 @@ namespace Autodesk.Revit.DB
 
     public partial class CompoundStructureLayer
     {
-        public CompoundStructureLayer(double width, MaterialFunctionAssignment function, ElementId materialId)
-        {
-            Width = width;
-            Function = function;
-            MaterialId = materialId;
-        }
-
         public double Width { get; set; }
-        public MaterialFunctionAssignment Function { get; set; }
-        public ElementId MaterialId { get; set; }
-    }
-
-    public enum MaterialFunctionAssignment
-    {
-        None,
-        Structure,
-        Substrate,
-        Insulation,
-        Finish1,
-        Finish2,
-        Membrane,
-        StructuralDeck
     }
 
     public partial class Part : Element

@@ -1,6 +1,5 @@
 using System;
 using Autodesk.Revit.DB;
-using SymeVia.Utilities;
 
 namespace SymeVia.Revit.FramingExtensions4D.Classes.DataClasses.Profile
 {
@@ -21,16 +20,13 @@ namespace SymeVia.Revit.FramingExtensions4D.Classes.DataClasses.Profile
         public bool IsTConnectionEnd { get; set; }
 
         /// <summary>
-        /// The segment's angle to the plane across bottomToTop, in degrees from 0 to 90. A plate not
-        /// rotated by slope lies flat, so only a segment along bottomToTop keeps its 90.
+        /// The segment's angle to the plane across bottomToTop, in degrees from 0 to 90.
         /// </summary>
         public double GetRealPitch(bool rotateBySlope, XYZ bottomToTopDirection)
         {
-            double sine = Math.Min(1, Math.Abs(Line.Direction.DotProduct(bottomToTopDirection.Normalize())));
-            double pitch = Math.Asin(sine) * 180 / Math.PI;
-            if (!rotateBySlope && !DoubleUtilities.IsDoublesEqual(pitch, 90))
-                return 0;
-            return pitch;
+            double along = Math.Abs(Line.Direction.DotProduct(bottomToTopDirection));
+            double across = Line.Direction.CrossProduct(bottomToTopDirection).GetLength();
+            return Math.Atan2(along, across) * 180 / Math.PI;
         }
     }
 }
