@@ -4,17 +4,13 @@ using SymeVia.Wpf.Extensions.ObservableCollections;
 namespace SymeVia.CommonControls.UI.TreeConfiguration
 {
     /// <summary>
-    /// View model of a settings tree window: the settings it edits and the tree's nodes, each with
-    /// its tabs.
+    /// View model of a settings tree window: the tree's nodes, each with its tabs.
     /// </summary>
     public class TreeWindowVM
     {
         public TreeWindowVM(object settings)
         {
-            Settings = settings;
         }
-
-        public object Settings { get; }
 
         public ObservableCollectionEx<TreeViewNodeProvider> TreeNodes { get; } = new ObservableCollectionEx<TreeViewNodeProvider>();
     }

@@ -49,8 +49,8 @@ namespace SymeVia.CommonControls.UI.RepositoriesUI.RepositoryPath.View
         {
             var provider = CreateDockSettingsProvider();
             var viewModel = new ConfigurePathsViewModel(provider.Load(), _mainOuterGroupBoxHeader);
-            var window = new TemplateWindowHost { Title = _title };
-            window.DataContext = new ConfigurePathsView { DataContext = viewModel };
+            var window = new TemplateWindowHost { Title = _title, DataContext = viewModel };
+            window.ContentHost.Content = new ConfigurePathsView();
             var result = window.ShowDialog() == true;
             if (result)
             {

@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Linq;
 using SymeVia.CommonControls.Services;
-using SymeVia.Wpf.Extensions.Base;
 
 namespace SymeVia.CommonControls.UI.RepositoriesUI.RepositoryPath.View
 {
@@ -15,8 +14,6 @@ namespace SymeVia.CommonControls.UI.RepositoriesUI.RepositoryPath.View
             MainOuterGroupBoxHeader = mainOuterGroupBoxHeader;
             Configs = new ObservableCollection<RepositoryPathConfig>(settings.Configs);
             SelectedConfig = settings.GetActive();
-            AddCommand = new RelayCommand(_ => Configs.Add(new RepositoryPathConfig { Path = NewPath }),
-                _ => !string.IsNullOrWhiteSpace(NewPath));
         }
 
         public string MainOuterGroupBoxHeader { get; }
@@ -24,10 +21,6 @@ namespace SymeVia.CommonControls.UI.RepositoriesUI.RepositoryPath.View
         public ObservableCollection<RepositoryPathConfig> Configs { get; }
 
         public RepositoryPathConfig SelectedConfig { get; set; }
-
-        public string NewPath { get; set; }
-
-        public RelayCommand AddCommand { get; }
 
         public RepositoryPathsSettings ToSettings()
         {
