@@ -9,8 +9,6 @@ using Xunit;
 
 namespace SymeVia.Tests
 {
-    // The Smart Dimensions caption is read in the current Localization.Language.
-    [Collection("Language")]
     public class SmartAssembliesTreeTests
     {
         private const string Tabs = @"..\Resources\Images\SM\Tabs\";
