@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
@@ -84,23 +85,31 @@ namespace SymeVia.Tests
         public void PartLayerIsTheHostLayerThePartLiesIn()
         {
             var doc = new Document();
-            var floorType = doc.Add(new HostObjAttributes());
+            var roofType = doc.Add(new HostObjAttributes());
             var layers = new[]
             {
                 new CompoundStructureLayer { Width = 0.1 },
                 new CompoundStructureLayer { Width = 0.5 },
                 new CompoundStructureLayer { Width = 0.05 }
             };
-            floorType.SetCompoundStructure(CompoundStructure.CreateSimpleCompoundStructure(layers));
-            var floor = doc.Add(new HostObject());
-            floor.ChangeTypeId(floorType.Id);
-            floor.SetBoundingBox(new BoundingBoxXYZ { Min = P(0, 0, 0), Max = P(10, 5, 0.65) });
+            roofType.SetCompoundStructure(CompoundStructure.CreateSimpleCompoundStructure(layers));
+            // A roof sloped 30 degrees: 10 wide along X, 5 long up the slope, its layers across the normal.
+            var normal = P(0, -0.5, Math.Sqrt(3) / 2);
+            BoundingBoxXYZ Slab(XYZ center, double thickness)
+            {
+                var half = P(5, 0, 0) + P(0, normal.Z, 0.5) * 2.5 + P(0, 0.5, normal.Z) * (thickness / 2);
+                return new BoundingBoxXYZ { Min = center - half, Max = center + half };
+            }
+            var center = P(0, 0, 3);
+            var roof = doc.Add(new HostObject());
+            roof.ChangeTypeId(roofType.Id);
+            roof.SetBoundingBox(Slab(center, 0.65));
             var part = doc.Add(new Part());
-            part.SetBoundingBox(new BoundingBoxXYZ { Min = P(0, 0, 0.05), Max = P(10, 5, 0.55) });
-            var host = new FramingHost { DirectFrameHost = part, ParentHost = floor, Fv = new FrameVectors { BottomToTop = XYZ.BasisZ } };
+            part.SetBoundingBox(Slab(center - normal * 0.025, 0.5));
+            var host = new FramingHost { DirectFrameHost = part, ParentHost = roof, Fv = new FrameVectors { BottomToTop = normal } };
 
             Assert.Same(layers[1], FramingPartUtils.GetPartLayer(host).Layer);
-            part.SetBoundingBox(new BoundingBoxXYZ { Min = P(0, 0, 2), Max = P(10, 5, 3) });
+            part.SetBoundingBox(Slab(center + normal * 2, 0.5));
             Assert.Null(FramingPartUtils.GetPartLayer(host));
         }
 

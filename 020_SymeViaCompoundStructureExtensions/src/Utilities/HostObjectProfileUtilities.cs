@@ -30,9 +30,10 @@ namespace SymeVia.CompoundStructureExtensions.Utilities
         }
 
         /// <summary>
-        /// Pairs each layer with the parts that lie in it. The host's exterior face is its highest
-        /// point along bottomToTop; a layer's band runs down from there by its offset and width, and
-        /// a part lies in the layer whose band holds the middle of the part's bounding box.
+        /// Pairs each layer with the parts that lie in it. The host's exterior face lies along bottomToTop
+        /// at the middle of its bounding box plus half the sum of its layers' widths; a layer's band runs
+        /// down from there by its offset and width, and a part lies in the layer whose band holds the
+        /// middle of the part's bounding box.
         /// </summary>
         public static List<Tuple<CompoundStructureLayerInfo, List<Part>>> BindLayersWithParts(List<CompoundStructureLayerInfo> layers, List<Part> parts, XYZ bottomToTop)
         {
@@ -41,7 +42,7 @@ namespace SymeVia.CompoundStructureExtensions.Utilities
             foreach (var layer in layers)
             {
                 var hostBox = layer.Host.get_BoundingBox(null);
-                double exterior = GetCorners(hostBox).Max(p => p.DotProduct(direction));
+                double exterior = ((hostBox.Min + hostBox.Max) / 2).DotProduct(direction) + layers.Sum(l => l.Layer.Width) / 2;
                 double top = exterior - layer.Offset;
                 double bottom = top - layer.Layer.Width;
                 var inLayer = parts.Where(part =>
@@ -53,14 +54,6 @@ namespace SymeVia.CompoundStructureExtensions.Utilities
                 result.Add(Tuple.Create(layer, inLayer));
             }
             return result;
-        }
-
-        private static IEnumerable<XYZ> GetCorners(BoundingBoxXYZ box)
-        {
-            foreach (var x in new[] { box.Min.X, box.Max.X })
-                foreach (var y in new[] { box.Min.Y, box.Max.Y })
-                    foreach (var z in new[] { box.Min.Z, box.Max.Z })
-                        yield return new XYZ(x, y, z);
         }
     }
 }

@@ -5,6 +5,8 @@ namespace Autodesk.Revit.DB
     {
         private Reference[] _endPointReferences;
 
+        internal Curve Clone() => (Curve)MemberwiseClone();
+
         internal void SetEndPointReferences(Reference start, Reference end)
         {
             _endPointReferences = new[] { start, end };

@@ -1,5 +1,5 @@
 // Stand-in for the host API's Autodesk.Revit.DB.Dimension: a dimension element in a view, along a line,
-// on references, of a dimension type; its value measured between the references along the line.
+// on references, of a dimension type.
 namespace Autodesk.Revit.DB
 {
     public partial class Dimension : Element

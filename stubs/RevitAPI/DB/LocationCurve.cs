@@ -1,5 +1,5 @@
-// Stand-in for the host API's Autodesk.Revit.DB.LocationCurve: an element placed along a curve; the
-// curve's end points carry references to the element at its two ends.
+// Stand-in for the host API's Autodesk.Revit.DB.LocationCurve: an element placed along its own copy of a
+// curve; the copy's end points carry references to the element at its two ends.
 namespace Autodesk.Revit.DB
 {
     public partial class LocationCurve : Location
@@ -24,8 +24,11 @@ namespace Autodesk.Revit.DB
         internal override void OnAttached()
         {
             if (_curve != null && Element != null)
+            {
+                _curve = _curve.Clone();
                 _curve.SetEndPointReferences(new Reference(Element, _curve.GetEndPoint(0)),
                     new Reference(Element, _curve.GetEndPoint(1)));
+            }
         }
     }
 }
