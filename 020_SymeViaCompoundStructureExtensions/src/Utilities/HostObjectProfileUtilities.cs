@@ -38,11 +38,12 @@ namespace SymeVia.CompoundStructureExtensions.Utilities
         public static List<Tuple<CompoundStructureLayerInfo, List<Part>>> BindLayersWithParts(List<CompoundStructureLayerInfo> layers, List<Part> parts, XYZ bottomToTop)
         {
             var direction = bottomToTop.Normalize();
+            double halfThickness = layers.Sum(l => l.Layer.Width) / 2;
             var result = new List<Tuple<CompoundStructureLayerInfo, List<Part>>>();
             foreach (var layer in layers)
             {
                 var hostBox = layer.Host.get_BoundingBox(null);
-                double exterior = ((hostBox.Min + hostBox.Max) / 2).DotProduct(direction) + layers.Sum(l => l.Layer.Width) / 2;
+                double exterior = ((hostBox.Min + hostBox.Max) / 2).DotProduct(direction) + halfThickness;
                 double top = exterior - layer.Offset;
                 double bottom = top - layer.Layer.Width;
                 var inLayer = parts.Where(part =>
