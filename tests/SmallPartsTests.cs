@@ -80,6 +80,15 @@ namespace SymeVia.Tests
             var info = new CncCommandInfo(CncCommand.Nailing, "N1", 10, 20, 0.5);
             Assert.Equal(CncCommand.Nailing, info.Command);
             Assert.Equal("N1", info.CommandCode);
+
+            var raised = new List<string>();
+            info.PropertyChanged += (s, e) => raised.Add(e.PropertyName);
+            info.Command = CncCommand.Nailing;
+            info.CommandCode = "N2";
+            info.DimensionFromStartEnd = 15;
+            info.CommandTolerance = 0.25;
+            info.CommandLength = 30;
+            Assert.Equal(new[] { "Command", "CommandCode", "DimensionFromStartEnd", "CommandTolerance", "CommandLength" }, raised);
         }
 
         [Fact]

@@ -46,10 +46,9 @@ namespace SymeVia.Revit.FramingExtensions4D.Forms
                 _sas.MainElementPriorities.Priorities.ItemPropertyChanged += SettingsChangeed;
             }
             catch { }
-            // These go to VisibilityMainElement's own handler rather than this class's
+            // This goes to VisibilityMainElement's own handler rather than this class's
             // SettingsChangeed, so visibility changes do not reach the tab refresh through this
             // subscription.
-            this._sas.VisibilityMainElement.PropertyChanged += this._sas.VisibilityMainElement.SettingsChangeed;
             this._sas.VisibilityMainElement.PropertyChanged += this._sas.VisibilityMainElement.SettingsChangeed;
             this._sas.MainElementSplitOnEquality.PropertyChanged += this.SettingsChangeed;
             // Only items in the list now are subscribed. Priority entries added later do not

@@ -30,23 +30,23 @@ namespace SymeVia.ElementExtentions.StorageClasses.CNC.DataClasses
 
         public CncCommand Command {
             get { return command; }
-            set { command = value; }
+            set { command = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Command))); }
         }
         public string CommandCode {
             get { return commandCode; }
-            set { commandCode = value; }
+            set { commandCode = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CommandCode))); }
         }
         public double DimensionFromStartEnd {
             get { return dimensionFromStartEnd; }
-            set { dimensionFromStartEnd = value; }
+            set { dimensionFromStartEnd = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(DimensionFromStartEnd))); }
         }
         public double CommandTolerance {
             get { return commandTolerance; }
-            set { commandTolerance = value; }
+            set { commandTolerance = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CommandTolerance))); }
         }
         public double CommandLength {
             get { return commandLength; }
-            set { commandLength = value; }
+            set { commandLength = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CommandLength))); }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
