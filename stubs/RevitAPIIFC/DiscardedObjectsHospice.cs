@@ -1,5 +1,5 @@
 // Stand-in for the host's discarded-objects keeper ("hospice") and the Windows critical sections that
-// RevitAPIIFC (017) reaches through qfk/ppx, the hand-off functions, qfj and Enter/LeaveCriticalSection.
+// RevitAPIIFC reaches through qfk/ppx, the hand-off functions, qfj and Enter/LeaveCriticalSection.
 // Objects a finalizer hands off are held until ReleaseDiscardedObjects destroys and frees them.
 using System;
 using System.Collections.Generic;

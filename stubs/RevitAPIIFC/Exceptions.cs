@@ -1,4 +1,4 @@
-// Stand-in for the host's managed proxy layer used by RevitAPIIFC (017): the proxy exception with the
+// Stand-in for the host's managed proxy layer used by RevitAPIIFC: the proxy exception with the
 // native function it was raised in, and the parameter that tells a managed-to-native converter what a
 // null input means.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the host's native-to-managed type converters that RevitAPIIFC's (017) Read* helpers call:
+// Stand-in for the host's native-to-managed type converters that RevitAPIIFC's Read* helpers call:
 // a null native object gives a null proxy; an owning proxy gets its own copy of the native object.
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.IFC;

@@ -1,4 +1,4 @@
-// Stand-in for the host's native core as RevitAPIIFC (017) calls it: operator new/delete on real unmanaged
+// Stand-in for the host's native core as RevitAPIIFC calls it: operator new/delete on real unmanaged
 // memory (Marshal.AllocHGlobal/FreeHGlobal), the native destructors behind the short names, and the
 // create/copy functions. It keeps the live blocks with their sizes and counts what it destroys and frees;
 // a wrong size, a second destroy or a second free throws.

@@ -1,4 +1,4 @@
-// Stand-in for the host's native weak links (ProxyLink) and instance validation as RevitAPIIFC (017) calls
+// Stand-in for the host's native weak links (ProxyLink) and instance validation as RevitAPIIFC calls
 // them: a link points at a referenceable object until that object is destroyed or freed.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the host's native core types behind RevitAPIIFC (017): plain structs. A type whose
+// Stand-in for the host's native core types behind RevitAPIIFC: plain structs. A type whose
 // object the code frees has the size the code frees it with; the rest only need to exist behind a pointer.
 
 internal unsafe struct IFCAPIProductWrapper { fixed byte m_data[80]; }

@@ -1,6 +1,6 @@
-// Stand-in for the host's managed proxy classes that RevitAPIIFC (017) converts: each wraps its native
+// Stand-in for the host's managed proxy classes that RevitAPIIFC converts: each wraps its native
 // object, gives it back through getNativeObjectAs..., and can be marked read-only. A proxy built as owner
-// (OwningProxy) destroys and frees its object on Dispose through 017's own Release* helper.
+// (OwningProxy) destroys and frees its object on Dispose through RevitAPIIFC's own Release* helper.
 namespace Autodesk.Revit.Proxy.DB
 {
     internal unsafe class APIObjectProxy
