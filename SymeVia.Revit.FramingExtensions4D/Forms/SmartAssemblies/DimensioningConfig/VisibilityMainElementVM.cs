@@ -4,8 +4,7 @@ namespace SymeVia.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningCo
 {
     /// <summary>
     /// The main element's visibility settings. The tree window subscribes SettingsChangeed to their
-    /// PropertyChanged; no setting of it is read by the first commit, so the handler has nothing to
-    /// refresh.
+    /// PropertyChanged; nothing reads a setting of it, so the handler has nothing to refresh.
     /// </summary>
     public class VisibilityMainElementVM : SettingsVMBase
     {
