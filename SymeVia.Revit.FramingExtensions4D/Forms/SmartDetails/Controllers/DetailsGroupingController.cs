@@ -75,18 +75,18 @@ public class DetailsGroupingController
     
     private static void SetTemplateDictionaries(TemplateWindowHost window)
     {
-        var resourceDictionary1 = new ResourceDictionary();
-        resourceDictionary1.Source = new Uri("pack://application:,,,/SymeVia.Revit.FramingExtensions4D;component\\Forms\\SmartDetails\\View\\GroupsDataTemplates.xaml"
+        var resourceDictionary = new ResourceDictionary();
+        resourceDictionary.Source = new Uri("pack://application:,,,/SymeVia.Revit.FramingExtensions4D;component\\Forms\\SmartDetails\\View\\GroupsDataTemplates.xaml"
             , UriKind.RelativeOrAbsolute);
-        window.Resources.MergedDictionaries.Add( resourceDictionary1);
+        window.Resources.MergedDictionaries.Add( resourceDictionary);
     }
 
     private static void SetTemplateDictionariesWindow(TemplateWindowHost window)
     {
-        var resourceDictionary2 = new ResourceDictionary();
-        resourceDictionary2.Source = new Uri(
+        var resourceDictionary = new ResourceDictionary();
+        resourceDictionary.Source = new Uri(
             "pack://application:,,,/SymeVia.Revit.FramingExtensions4D;component\\Forms\\SmartDetails\\View\\GroupingWindow\\SmartDetailsGroupingWindowDataTemplate.xaml",
             UriKind.RelativeOrAbsolute);
-        window.Resources.MergedDictionaries.Add(resourceDictionary2);
+        window.Resources.MergedDictionaries.Add(resourceDictionary);
     }
 }
