@@ -106,13 +106,13 @@ namespace SymeVia.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                foreach (var item in this.TreeNodes)
+                foreach (var node in this.TreeNodes)
                 {
-                    foreach (var item2 in item.TabsProvider)
+                    foreach (var tab in node.TabsProvider)
                     {
                         try
                         {
-                            item2.GetType().GetMethod("RefreshTabImages")?.Invoke(item2, new object[] { this.SAS });
+                            tab.GetType().GetMethod("RefreshTabImages")?.Invoke(tab, new object[] { this.SAS });
                         }
                         catch { }
                     }
