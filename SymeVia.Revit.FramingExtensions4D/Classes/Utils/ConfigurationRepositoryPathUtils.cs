@@ -54,59 +54,59 @@ namespace SymeVia.Revit.FramingExtensions4D.Classes.Utils
 
         public static string GetPathToCommonToolFolderNotChanging()
         {
-            string che;
+            string commonToolFolder;
             // Truss builds use the application-data tool folder directly; other builds nest the
             // common settings folder under the tool-name folder in the roaming application data.
             if (GLOBAL_PARAMETERS.IsTruss)
             {
-                che = (PathUtils.GetApplicationDataAndToolFolder());
+                commonToolFolder = PathUtils.GetApplicationDataAndToolFolder();
             }
             else
             {
                 var toolNameDirOld = PathUtils.GetFolderNameInFolder(PathUtils.GetToolNameFolderName(), Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), PathUtils.FileExistsAction.DoNothing);
-                che = (PathUtils.GetFolderNameInFolder(GLOBAL_STATE.CommonSettingFolderName, toolNameDirOld, PathUtils.FileExistsAction.DoNothing));
+                commonToolFolder = PathUtils.GetFolderNameInFolder(GLOBAL_STATE.CommonSettingFolderName, toolNameDirOld, PathUtils.FileExistsAction.DoNothing);
             }
             // Creating the folder here means callers can rely on it existing; this runs on every
             // call, including from the delete method before it deletes.
-            if (!Directory.Exists(che))
+            if (!Directory.Exists(commonToolFolder))
             {
-                Directory.CreateDirectory(che);
+                Directory.CreateDirectory(commonToolFolder);
             }
-            return che;
+            return commonToolFolder;
         }
 
         public static string GetFramingToolsMainToolFolder()
         {
-            string vire;
+            string mainToolFolder;
             if (GLOBAL_PARAMETERS.IsTruss)
             {
-                var che2 = (GetPathToCommonToolFolderNotChanging());
+                var folder = GetPathToCommonToolFolderNotChanging();
                 if (AppDomainUtils.ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
                 {
-                    che2 = Path.Combine(che2, (AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE68CLT", string.Empty)));
+                    folder = Path.Combine(folder, AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE68CLT", string.Empty));
                 }
 
-                return che2;
+                return folder;
             }
 
             // A stored path wins over the default; when none is stored yet, the default is written
             // back so later calls return the same folder.
             var settings = FramingConfigurationPathConfigUtils.GetPathSettingsOld();
-            vire = settings.GetPath();
-            if (vire == null)
+            mainToolFolder = settings.GetPath();
+            if (mainToolFolder == null)
             {
-                vire = GetPathToCommonToolFolderNotChanging();
-                FramingConfigurationPathConfigUtils.SetPath(settings, vire);
+                mainToolFolder = GetPathToCommonToolFolderNotChanging();
+                FramingConfigurationPathConfigUtils.SetPath(settings, mainToolFolder);
             }
 
             // For these product variants the stored path is replaced by the newer path settings
             // plus the sub-product folder, so the value read above is discarded.
             if (AppDomainUtils.ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
             {
-                vire = FramingConfigurationPathConfigUtils.GetPathSettings();
-                vire = Path.Combine(vire, (AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE68CLT", string.Empty)));
+                mainToolFolder = FramingConfigurationPathConfigUtils.GetPathSettings();
+                mainToolFolder = Path.Combine(mainToolFolder, AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE68CLT", string.Empty));
             }
-            return vire;
+            return mainToolFolder;
         }
 
         public static string GetPathToFramingConfigurations()
