@@ -15,7 +15,7 @@ internal partial class Module1
         ConvertFaceToManaged(nativeObj, ref managedObj);
         if (managedObj != null)
         {
-            ((APIObjectProxy)managedObj).SetReadOnlyInternal(true);
+            managedObj.SetReadOnlyInternal(true);
         }
     }
 
@@ -52,7 +52,7 @@ internal partial class Module1
         ConvertNodeToManaged(nativeObj, ref managedObj);
         if (managedObj != null)
         {
-            ((APIObjectProxy)managedObj).SetReadOnlyInternal(true);
+            managedObj.SetReadOnlyInternal(true);
         }
     }
 
@@ -82,7 +82,7 @@ internal partial class Module1
         ConvertGeometryElementToManaged(nativeObj, ref managedObj);
         if (managedObj != null)
         {
-            ((APIObjectProxy)managedObj).SetReadOnlyInternal(true);
+            managedObj.SetReadOnlyInternal(true);
         }
     }
 
