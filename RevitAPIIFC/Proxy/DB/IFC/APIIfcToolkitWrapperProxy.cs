@@ -98,12 +98,11 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCAggregateIterator* p0 = h;
           // The destructor call runs before delete; delete only frees the memory and must come
           // last.
-          Module1.pvh(p0);
+          Module1.pvh(h);
           // The 24 must stay equal to the native iterator's size.
-          Module1.delete((void*)p0,24uL);
+          Module1.delete(h,24uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -113,11 +112,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         {
           // The field is read again here because this branch may run long after the first read.
           h = m_pOwnedObject;
-          IFCAggregateIterator* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.pvh(p);
-              Module1.delete((void*)p,24uL);
+              Module1.pvh(h);
+              Module1.delete(h,24uL);
           }
         }
         // Clearing the field makes repeated Dispose calls, or a finalizer run after a failed
@@ -185,11 +183,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCAggregate* p0 = h;
           // Destroy first, then free; reversing the order would run the destructor on freed
           // memory.
-          Module1.pqs(p0);
-          Module1.delete((void*)p0,16uL);
+          Module1.pqs(h);
+          Module1.delete(h,16uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -198,11 +195,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCAggregate* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.pqs(p);
-              Module1.delete((void*)p,16uL);
+              Module1.pqs(h);
+              Module1.delete(h,16uL);
           }
         }
         m_pOwnedObject = (IFCAggregate*)0;
@@ -268,10 +264,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCAnyHandle* p0 = h;
           // Destroy first, then free the 16 bytes.
-          Module1.pof(p0);
-          Module1.delete((void*)p0,16uL);
+          Module1.pof(h);
+          Module1.delete(h,16uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -280,11 +275,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCAnyHandle* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.pof(p);
-              Module1.delete((void*)p,16uL);
+              Module1.pof(h);
+              Module1.delete(h,16uL);
           }
         }
         m_pOwnedObject = (IFCAnyHandle*)0;
@@ -359,10 +353,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCFileModelOptions* p0 = h;
           // Destroy first, then free; the size is 24 bytes.
-          Module1.pqt(p0);
-          Module1.delete((void*)p0,24uL);
+          Module1.pqt(h);
+          Module1.delete(h,24uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -371,11 +364,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCFileModelOptions* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.pqt(p);
-              Module1.delete((void*)p,24uL);
+              Module1.pqt(h);
+              Module1.delete(h,24uL);
           }
         }
         m_pOwnedObject = (IFCFileModelOptions*)0;
@@ -447,9 +439,8 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCFileWriteOptions* p0 = h;
-          Module1.pqu(p0);
-          Module1.delete((void*)p0,16uL);
+          Module1.pqu(h);
+          Module1.delete(h,16uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -458,11 +449,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCFileWriteOptions* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.pqu(p);
-              Module1.delete((void*)p,16uL);
+              Module1.pqu(h);
+              Module1.delete(h,16uL);
           }
         }
         m_pOwnedObject = (IFCFileWriteOptions*)0;
@@ -534,9 +524,8 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCFileReadOptions* p0 = h;
-          Module1.pqv(p0);
-          Module1.delete((void*)p0,16uL);
+          Module1.pqv(h);
+          Module1.delete(h,16uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -545,11 +534,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCFileReadOptions* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.pqv(p);
-              Module1.delete((void*)p,16uL);
+              Module1.pqv(h);
+              Module1.delete(h,16uL);
           }
         }
         m_pOwnedObject = (IFCFileReadOptions*)0;
@@ -696,10 +684,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCFileOwner* p0 = h;
           // The native file owner is destroyed and then its 40 bytes are freed.
-          Module1.qfr(p0);
-          Module1.delete((void*)p0,40uL);
+          Module1.qfr(h);
+          Module1.delete(h,40uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -708,11 +695,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCFileOwner* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.qfr(p);
-              Module1.delete((void*)p,40uL);
+              Module1.qfr(h);
+              Module1.delete(h,40uL);
           }
         }
         m_pOwnedObject = (IFCFileOwner*)0;
@@ -827,10 +813,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCTransaction* p0 = h;
           // Destroy first, then free the 16 bytes.
-          Module1.ptl(p0);
-          Module1.delete((void*)p0,16uL);
+          Module1.ptl(h);
+          Module1.delete(h,16uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -839,11 +824,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCTransaction* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.ptl(p);
-              Module1.delete((void*)p,16uL);
+              Module1.ptl(h);
+              Module1.delete(h,16uL);
           }
         }
         m_pOwnedObject = (IFCTransaction*)0;
