@@ -597,9 +597,9 @@ namespace Autodesk.Revit
     /// </summary>
     internal unsafe IFCFileOwner* getValidPtr()
     {
-      Module1.validateManagedInstance((void*)m_weakPtr);
+      Module1.validateManagedInstance(m_weakPtr);
       IFCFileOwner* h = (IFCFileOwner*)Module1.prs((ProxyLink*)m_weakPtr);
-      Module1.validateNativeInstance((void*)h);
+      Module1.validateNativeInstance(h);
       GC.KeepAlive(this);
       return h;
     }
@@ -923,7 +923,7 @@ namespace Autodesk.Revit
       {
         if (!p)
         {
-          Module1.delete((void*)h,8uL);
+          Module1.delete(h,8uL);
         }
       }
       // The field is assigned only after construction succeeds, so a failure leaves it null from
@@ -934,9 +934,9 @@ namespace Autodesk.Revit
 
     internal unsafe IFCLinkDocumentExportScope* getValidPtr()
     {
-      Module1.validateManagedInstance((void*)m_weakPtr);
+      Module1.validateManagedInstance(m_weakPtr);
       IFCLinkDocumentExportScope* h = (IFCLinkDocumentExportScope*)Module1.prs((ProxyLink*)m_weakPtr);
-      Module1.validateNativeInstance((void*)h);
+      Module1.validateNativeInstance(h);
       GC.KeepAlive(this);
       return h;
     }

@@ -15,7 +15,7 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         if (disposing)
         {
           Module1.DestroySDAIVariant(h);
-          Module1.delete((void*)h,16uL);
+          Module1.delete(h,16uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -24,7 +24,7 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           Module1.DestroySDAIVariant(h);
-          Module1.delete((void*)h,16uL);
+          Module1.delete(h,16uL);
         }
         m_pOwnedObject = (SDAIVariant*)0;
       }

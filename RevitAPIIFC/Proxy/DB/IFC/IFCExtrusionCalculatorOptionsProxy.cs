@@ -43,7 +43,7 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         {
           // On explicit dispose the object is freed at once; the size passed must match the native
           // allocation of 48 bytes.
-          Module1.delete((void*)h,48uL);
+          Module1.delete(h,48uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -51,7 +51,7 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         }
         else if (Module1.qfj())
         {
-          Module1.delete((void*)m_pOwnedObject,48uL);
+          Module1.delete(m_pOwnedObject,48uL);
         }
         m_pOwnedObject = (CanExportExtrusionInfo*)0;
       }
