@@ -892,43 +892,43 @@ namespace Autodesk.Revit
       ExportScopeWeakLink* h = (ExportScopeWeakLink*)Module1.@new(8uL);
       // This flag records whether construction finished. When it is still false, finally frees the
       // 8 bytes allocated above.
-      bool p = false;
-      ExportScopeWeakLink* p0;
+      bool constructed = false;
+      ExportScopeWeakLink* link;
       try
       {
         if (h != null)
         {
-          ReferenceableClass* p2;
+          ReferenceableClass* target;
           // A null scope still produces a link object, but one with no target.
           if (pObject != null)
           {
-            p2 = Module1.prz((ReferenceableClass*)pObject);
+            target = Module1.prz((ReferenceableClass*)pObject);
           }
           else
           {
-            p2 = (ReferenceableClass*)0;
+            target = (ReferenceableClass*)0;
           }
-          Module1.psa((ProxyLink*)h,p2);
-          p0 = h;
-          p = true;
+          Module1.psa((ProxyLink*)h,target);
+          link = h;
+          constructed = true;
         }
         else
         {
           // When allocation returns null, the link stays empty rather than throwing.
-          p0 = (ExportScopeWeakLink*)0;
-          p = true;
+          link = (ExportScopeWeakLink*)0;
+          constructed = true;
         }
       }
       finally
       {
-        if (!p)
+        if (!constructed)
         {
           Module1.delete(h,8uL);
         }
       }
       // The field is assigned only after construction succeeds, so a failure leaves it null from
       // the deleteWeakPointer call above.
-      m_weakPtr = p0;
+      m_weakPtr = link;
       GC.KeepAlive(this);
     }
 
