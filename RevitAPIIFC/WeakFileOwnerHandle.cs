@@ -25,9 +25,9 @@ namespace Autodesk.Revit
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe bool isValid()
     {
-      bool flag = m_weakPtr != null && Module1.prs((ProxyLink*)m_weakPtr) != null;
+      bool valid = m_weakPtr != null && Module1.prs((ProxyLink*)m_weakPtr) != null;
       GC.KeepAlive(this);
-      return flag;
+      return valid;
     }
   }
 }

@@ -710,37 +710,37 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        bool flag;
+        bool valid;
         // An owned pointer counts as valid without checking the weak link.
         if (m_pOwnedObject != null)
         {
-          flag = true;
+          valid = true;
         }
         else
         {
           // Without an owned pointer, validity depends on the weak link's target still existing.
-          flag = m_wpRefObject.isValid();
+          valid = m_wpRefObject.isValid();
         }
         GC.KeepAlive(this);
-        return flag;
+        return valid;
       }
     }
 
     protected unsafe IFCFileOwner* getNativeObject()
     {
       IFCFileOwner* h = m_pOwnedObject;
-      IFCFileOwner* p0;
+      IFCFileOwner* owner;
       if (h != null)
       {
-        p0 = h;
+        owner = h;
       }
       else
       {
         // Falling back to the weak link runs its validation checks on every access.
-        p0 = m_wpRefObject.getValidPtr();
+        owner = m_wpRefObject.getValidPtr();
       }
       GC.KeepAlive(this);
-      return p0;
+      return owner;
     }
 
     internal unsafe IFCFileOwner* getNativeObjectAsIFCFileOwner()
