@@ -43,9 +43,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
     }
 
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }
@@ -98,12 +98,11 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCAggregateIterator* p0 = h;
           // The destructor call runs before delete; delete only frees the memory and must come
           // last.
-          Module1.pvh(p0);
+          Module1.pvh(h);
           // The 24 must stay equal to the native iterator's size.
-          Module1.delete((void*)p0,24uL);
+          Module1.delete(h,24uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -113,11 +112,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         {
           // The field is read again here because this branch may run long after the first read.
           h = m_pOwnedObject;
-          IFCAggregateIterator* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.pvh(p);
-              Module1.delete((void*)p,24uL);
+              Module1.pvh(h);
+              Module1.delete(h,24uL);
           }
         }
         // Clearing the field makes repeated Dispose calls, or a finalizer run after a failed
@@ -137,9 +135,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
     }
 
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }
@@ -185,11 +183,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCAggregate* p0 = h;
           // Destroy first, then free; reversing the order would run the destructor on freed
           // memory.
-          Module1.pqs(p0);
-          Module1.delete((void*)p0,16uL);
+          Module1.pqs(h);
+          Module1.delete(h,16uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -198,11 +195,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCAggregate* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.pqs(p);
-              Module1.delete((void*)p,16uL);
+              Module1.pqs(h);
+              Module1.delete(h,16uL);
           }
         }
         m_pOwnedObject = (IFCAggregate*)0;
@@ -220,9 +216,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
     }
 
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }
@@ -268,10 +264,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCAnyHandle* p0 = h;
           // Destroy first, then free the 16 bytes.
-          Module1.pof(p0);
-          Module1.delete((void*)p0,16uL);
+          Module1.pof(h);
+          Module1.delete(h,16uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -280,11 +275,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCAnyHandle* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.pof(p);
-              Module1.delete((void*)p,16uL);
+              Module1.pof(h);
+              Module1.delete(h,16uL);
           }
         }
         m_pOwnedObject = (IFCAnyHandle*)0;
@@ -302,9 +296,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
     }
 
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }
@@ -359,10 +353,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCFileModelOptions* p0 = h;
           // Destroy first, then free; the size is 24 bytes.
-          Module1.pqt(p0);
-          Module1.delete((void*)p0,24uL);
+          Module1.pqt(h);
+          Module1.delete(h,24uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -371,11 +364,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCFileModelOptions* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.pqt(p);
-              Module1.delete((void*)p,24uL);
+              Module1.pqt(h);
+              Module1.delete(h,24uL);
           }
         }
         m_pOwnedObject = (IFCFileModelOptions*)0;
@@ -393,9 +385,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
     }
 
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }
@@ -447,9 +439,8 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCFileWriteOptions* p0 = h;
-          Module1.pqu(p0);
-          Module1.delete((void*)p0,16uL);
+          Module1.pqu(h);
+          Module1.delete(h,16uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -458,11 +449,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCFileWriteOptions* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.pqu(p);
-              Module1.delete((void*)p,16uL);
+              Module1.pqu(h);
+              Module1.delete(h,16uL);
           }
         }
         m_pOwnedObject = (IFCFileWriteOptions*)0;
@@ -480,9 +470,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
     }
 
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }
@@ -534,9 +524,8 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCFileReadOptions* p0 = h;
-          Module1.pqv(p0);
-          Module1.delete((void*)p0,16uL);
+          Module1.pqv(h);
+          Module1.delete(h,16uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -545,11 +534,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCFileReadOptions* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.pqv(p);
-              Module1.delete((void*)p,16uL);
+              Module1.pqv(h);
+              Module1.delete(h,16uL);
           }
         }
         m_pOwnedObject = (IFCFileReadOptions*)0;
@@ -567,9 +555,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
     }
 
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }
@@ -609,9 +597,9 @@ namespace Autodesk.Revit
     /// </summary>
     internal unsafe IFCFileOwner* getValidPtr()
     {
-      Module1.validateManagedInstance((void*)m_weakPtr);
+      Module1.validateManagedInstance(m_weakPtr);
       IFCFileOwner* h = (IFCFileOwner*)Module1.prs((ProxyLink*)m_weakPtr);
-      Module1.validateNativeInstance((void*)h);
+      Module1.validateNativeInstance(h);
       GC.KeepAlive(this);
       return h;
     }
@@ -637,9 +625,9 @@ namespace Autodesk.Revit
     }
 
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         deleteWeakPointer();
       }
@@ -696,10 +684,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCFileOwner* p0 = h;
           // The native file owner is destroyed and then its 40 bytes are freed.
-          Module1.qfr(p0);
-          Module1.delete((void*)p0,40uL);
+          Module1.qfr(h);
+          Module1.delete(h,40uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -708,11 +695,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCFileOwner* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.qfr(p);
-              Module1.delete((void*)p,40uL);
+              Module1.qfr(h);
+              Module1.delete(h,40uL);
           }
         }
         m_pOwnedObject = (IFCFileOwner*)0;
@@ -724,37 +710,37 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        bool flag;
+        bool valid;
         // An owned pointer counts as valid without checking the weak link.
         if (m_pOwnedObject != null)
         {
-          flag = true;
+          valid = true;
         }
         else
         {
           // Without an owned pointer, validity depends on the weak link's target still existing.
-          flag = m_wpRefObject.isValid();
+          valid = m_wpRefObject.isValid();
         }
         GC.KeepAlive(this);
-        return flag;
+        return valid;
       }
     }
 
     protected unsafe IFCFileOwner* getNativeObject()
     {
       IFCFileOwner* h = m_pOwnedObject;
-      IFCFileOwner* p0;
+      IFCFileOwner* owner;
       if (h != null)
       {
-        p0 = h;
+        owner = h;
       }
       else
       {
         // Falling back to the weak link runs its validation checks on every access.
-        p0 = m_wpRefObject.getValidPtr();
+        owner = m_wpRefObject.getValidPtr();
       }
       GC.KeepAlive(this);
-      return p0;
+      return owner;
     }
 
     internal unsafe IFCFileOwner* getNativeObjectAsIFCFileOwner()
@@ -763,9 +749,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
     }
 
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         // The weak link is disposed in finally, so it is freed even if releasing the owned object
         // throws.
@@ -827,10 +813,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       {
         if (disposing)
         {
-          IFCTransaction* p0 = h;
           // Destroy first, then free the 16 bytes.
-          Module1.ptl(p0);
-          Module1.delete((void*)p0,16uL);
+          Module1.ptl(h);
+          Module1.delete(h,16uL);
         }
         else if (Module1.qfk() != null)
         {
@@ -839,11 +824,10 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         else if (Module1.qfj())
         {
           h = m_pOwnedObject;
-          IFCTransaction* p = h;
-          if (p != null)
+          if (h != null)
           {
-              Module1.ptl(p);
-              Module1.delete((void*)p,16uL);
+              Module1.ptl(h);
+              Module1.delete(h,16uL);
           }
         }
         m_pOwnedObject = (IFCTransaction*)0;
@@ -861,9 +845,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
     }
 
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }
@@ -908,51 +892,51 @@ namespace Autodesk.Revit
       ExportScopeWeakLink* h = (ExportScopeWeakLink*)Module1.@new(8uL);
       // This flag records whether construction finished. When it is still false, finally frees the
       // 8 bytes allocated above.
-      bool p = false;
-      ExportScopeWeakLink* p0;
+      bool constructed = false;
+      ExportScopeWeakLink* link;
       try
       {
         if (h != null)
         {
-          ReferenceableClass* p2;
+          ReferenceableClass* target;
           // A null scope still produces a link object, but one with no target.
           if (pObject != null)
           {
-            p2 = Module1.prz((ReferenceableClass*)pObject);
+            target = Module1.prz((ReferenceableClass*)pObject);
           }
           else
           {
-            p2 = (ReferenceableClass*)0;
+            target = (ReferenceableClass*)0;
           }
-          Module1.psa((ProxyLink*)h,p2);
-          p0 = h;
-          p = true;
+          Module1.psa((ProxyLink*)h,target);
+          link = h;
+          constructed = true;
         }
         else
         {
           // When allocation returns null, the link stays empty rather than throwing.
-          p0 = (ExportScopeWeakLink*)0;
-          p = true;
+          link = (ExportScopeWeakLink*)0;
+          constructed = true;
         }
       }
       finally
       {
-        if (!p)
+        if (!constructed)
         {
-          Module1.delete((void*)h,8uL);
+          Module1.delete(h,8uL);
         }
       }
       // The field is assigned only after construction succeeds, so a failure leaves it null from
       // the deleteWeakPointer call above.
-      m_weakPtr = p0;
+      m_weakPtr = link;
       GC.KeepAlive(this);
     }
 
     internal unsafe IFCLinkDocumentExportScope* getValidPtr()
     {
-      Module1.validateManagedInstance((void*)m_weakPtr);
+      Module1.validateManagedInstance(m_weakPtr);
       IFCLinkDocumentExportScope* h = (IFCLinkDocumentExportScope*)Module1.prs((ProxyLink*)m_weakPtr);
-      Module1.validateNativeInstance((void*)h);
+      Module1.validateNativeInstance(h);
       GC.KeepAlive(this);
       return h;
     }
@@ -975,9 +959,9 @@ namespace Autodesk.Revit
     }
 
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         deleteWeakPointer();
       }
